@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+/// <summary>
+/// Selects clip 4. Playercontrol first records the current time, then resumes the new clip near it.
+/// </summary>
+public class video4 : MonoBehaviour
+{
+    // Use this for initialization
+    void Start()
+    {
+        Button b = GetComponent<Button>();
+        b.onClick.AddListener(() => {
+            clickon();
+        });
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    void clickon()
+    {
+        videomanage.clip = 4;
+        videomanage.remind = 1;
+    }
+}
