@@ -31,7 +31,7 @@ public class Explore03Video1 : MonoBehaviour
     {
         // The end test allows a two-frame margin, because frame may never reach frameCount
         // exactly.
-        if(vplayer.frameCount-vplayer.frame<=2&&vplayer.isPrepared)
+        if((long)vplayer.frameCount-vplayer.frame<=2&&vplayer.isPrepared)
         {vplayer.Stop();
         image.texture = Tex;
         chulaiba.SetActive(true);

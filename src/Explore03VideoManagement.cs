@@ -74,11 +74,11 @@ public class Explore03VideoManagement : MonoBehaviour
     {
         
         // Clip index 8 stops at its end; other clips just go back to the still image instead.
-        if(vplayer.frameCount-vplayer.frame<=2&&vplayer.isPrepared)
+        if((long)vplayer.frameCount-vplayer.frame<=2&&vplayer.isPrepared)
         {vplayer.Stop();
         }
     }
-      else  if(vplayer.frameCount-vplayer.frame<=2&&vplayer.isPrepared)
+      else  if((long)vplayer.frameCount-vplayer.frame<=2&&vplayer.isPrepared)
         {
         image.texture = ImageTexture;
         }

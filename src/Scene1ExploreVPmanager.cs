@@ -74,13 +74,13 @@ public class Scene1ExploreVPmanager : MonoBehaviour
         // The frame above 600 check keeps the end test from firing at the start of a new clip,
         // when frameCount may not be set yet.
         if(vplayer.frame>600)
-        {if(vplayer.frameCount-vplayer.frame<=3&&vplayer.isPrepared&&vplayer.isPlaying&&Part2videonum==1)
+        {if((long)vplayer.frameCount-vplayer.frame<=3&&vplayer.isPrepared&&vplayer.isPlaying&&Part2videonum==1)
         {vplayer.Pause();
        
 
         zheteng(1);
 
-        }else if(vplayer.frameCount-vplayer.frame<=3&&vplayer.isPrepared&&vplayer.isPlaying&&Part2videonum==2)
+        }else if((long)vplayer.frameCount-vplayer.frame<=3&&vplayer.isPrepared&&vplayer.isPlaying&&Part2videonum==2)
         {vplayer.Pause();
 
 

@@ -85,7 +85,7 @@ public class VPManger : MonoBehaviour
     {
         // The isPrepared check stops this from firing while a new clip loads and frame values are
         // not yet valid.
-        if(vplayer.frameCount-vplayer.frame<=3&&vplayer.isPrepared)
+        if((long)vplayer.frameCount-vplayer.frame<=3&&vplayer.isPrepared)
         {if(SystemManage.ChapterNumber==1)
             {VideoResourceManager.UnitNumber++;
                 vplayer.clip =GetComponent<VideoResourceManager>().Chapter1[VideoResourceManager.UnitNumber];
