@@ -58,7 +58,7 @@ public class Part2ChangePic : MonoBehaviour
             {
                 // Ranges are checked in order and the first match wins. Frames that fall in the
                 // gaps, for example 1700 to 2440, show the default picture for that video.
-                if (260 < framenow & framenow < 800)
+                if (260 < framenow & framenow <= 800)
                 {
                     thisimage.sprite = pic1;
                 }
@@ -113,8 +113,6 @@ public class Part2ChangePic : MonoBehaviour
                 }
                 else
                 {
-                    // Frame 800 itself falls in neither of the first two ranges, because the first
-                    // uses < and the second uses > 800, so it briefly shows this default.
                     thisimage.sprite = pic13;
                 }
             }

@@ -52,8 +52,8 @@ public class Scene1MAnufac : MonoBehaviour
             break;
 
             case 1:
-        // zheteng ignores mode 0, so replay only hides this panel.
-        scene1vpmanager.GetComponent<Scene1ExploreVPmanager>().zheteng(0);
+        // Replays the current video: Letsplay mode 0 loads the clip at videonumber and plays it.
+        scene1vpmanager.GetComponent<Scene1ExploreVPmanager>().Letsplay(0);
         Myself.SetActive(false);
             break;
             case 2:
