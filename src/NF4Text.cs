@@ -51,6 +51,7 @@ public class NF4Text : MonoBehaviour
         EXlippucher = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXlippucher;
         EXlippress = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXlippress;
         EXnosewrinkle = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXnosewrinkle;
+        EXbrowraise = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXbrowraise;
         EXbrawfurr = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXbrawfurr;
         EXeyeclose = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXeyeclose;
         EXattention = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXattention;
@@ -60,7 +61,6 @@ public class NF4Text : MonoBehaviour
         EXlipsuck = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXlipsuck;
         EXupperlipraise = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXupperlipraise;
 
-        // EXbrowraise is not assigned above, so its entry is left out of the panel text.
-        text.text = "\nEX smirk:\n" + EXsmirk + "\nEX mouthopen: \n" + EXmouthopen + "\nEX smile: \n" + EXsmile + "\nEX lippucher: \n" + EXlippucher + "\nEX lippress: \n" + EXlippress + "\nEX nosewrinkle: \n" + EXnosewrinkle + "\nEX brawfurr: \n" + EXbrawfurr + "\nEX eyeclose: \n" + EXeyeclose + "\nEX attention: \n" + EXattention + "\nEX chinraise: \n" + EXchinraise + "\nEX innerbrowraise: \n" + EXinnerbrowraise + "\nEX lipcornerdepressor: \n" + EXlipcornerdepressor + "\nEX lipsuck: \n" + EXlipsuck + "\nEX upperlipraise: \n" + EXupperlipraise +"\n";
+        text.text = "\nEX smirk:\n" + EXsmirk + "\nEX mouthopen: \n" + EXmouthopen + "\nEX smile: \n" + EXsmile + "\nEX lippucher: \n" + EXlippucher + "\nEX lippress: \n" + EXlippress + "\nEX nosewrinkle: \n" + EXnosewrinkle + "\nEX browraise: \n" + EXbrowraise + "\nEX brawfurr: \n" + EXbrawfurr + "\nEX eyeclose: \n" + EXeyeclose + "\nEX attention: \n" + EXattention + "\nEX chinraise: \n" + EXchinraise + "\nEX innerbrowraise: \n" + EXinnerbrowraise + "\nEX lipcornerdepressor: \n" + EXlipcornerdepressor + "\nEX lipsuck: \n" + EXlipsuck + "\nEX upperlipraise: \n" + EXupperlipraise +"\n";
     }
 }

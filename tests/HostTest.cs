@@ -14,6 +14,7 @@ public abstract class HostTest
     protected HostTest()
     {
         if (Engine.Scenes.Count == 0) Scenes.Register();
+        Time.time = 0;
         Time.timeScale = 1;
         Console.SetError(errors);
     }
