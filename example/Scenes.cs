@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Video;
@@ -35,6 +36,16 @@ public static class Scenes
         foreach (string name in names) c.GetType().GetField(name).SetValue(c, Add(name, parent).AddComponent<T>());
     }
 
+    /// <summary>An object showing a video: a RawImage and a VideoPlayer on the clip.</summary>
+    static VideoPlayer Screen(string name, GameObject parent, VideoClip clip)
+    {
+        GameObject o = Add(name, parent);
+        o.AddComponent<RawImage>();
+        VideoPlayer player = o.AddComponent<VideoPlayer>();
+        player.clip = clip;
+        return player;
+    }
+
     static string[] Names(string prefix, int count)
     {
         string[] names = new string[count];
@@ -50,7 +61,7 @@ public static class Scenes
     /// <summary>Every public Sprite field gets a blank sprite named as the field.</summary>
     static void Art(Component c)
     {
-        foreach (var f in c.GetType().GetFields()) if (f.FieldType == typeof(Sprite)) f.SetValue(c, new Sprite(f.Name));
+        foreach (FieldInfo f in c.GetType().GetFields()) if (f.FieldType == typeof(Sprite)) f.SetValue(c, new Sprite(f.Name));
     }
 
     static void StartMenuScene()
@@ -68,9 +79,7 @@ public static class Scenes
     static void ExploreScene()
     {
         GameObject canvas = new GameObject("Canvas");
-        GameObject video = Add("Video", canvas);
-        video.AddComponent<RawImage>();
-        video.AddComponent<VideoPlayer>();
+        GameObject video = Screen("Video", canvas, null).gameObject;
         GameObject manager = Add("VPManger", canvas);
         VPManger player = manager.AddComponent<VPManger>();
         player.video = video;
@@ -86,19 +95,14 @@ public static class Scenes
     static void ExploreScene3()
     {
         GameObject canvas = new GameObject("Canvas");
-        GameObject video = Add("Video", canvas);
-        video.AddComponent<RawImage>();
-        video.AddComponent<VideoPlayer>();
-        Explore03VideoManagement picker = video.AddComponent<Explore03VideoManagement>();
+        Explore03VideoManagement picker = Screen("Video", canvas, null).gameObject.AddComponent<Explore03VideoManagement>();
         picker.Chapter3 = Clips("Chapter3-", 9, 600);
         picker.VideoTexture = new RenderTexture("VideoTexture");
         picker.ImageTexture = new Texture("ImageTexture");
         Wire<Button>(picker, canvas, Names("btn", 9));
-        GameObject intro = Add("Intro", canvas);
-        RawImage introImage = intro.AddComponent<RawImage>();
-        intro.AddComponent<VideoPlayer>().clip = new VideoClip("Intro", 600);
+        GameObject intro = Screen("Intro", canvas, new VideoClip("Intro", 600)).gameObject;
         Explore03Video1 once = intro.AddComponent<Explore03Video1>();
-        introImage.texture = once.ReTex = new RenderTexture("ReTex");
+        intro.GetComponent<RawImage>().texture = once.ReTex = new RenderTexture("ReTex");
         once.Tex = new Texture("Tex");
         Add("Tiwen", canvas, false).AddComponent<Text>();
         GameObject back = Add("Btn_back", canvas);
@@ -115,15 +119,13 @@ public static class Scenes
     static void Scene1()
     {
         GameObject canvas = new GameObject("Canvas");
-        GameObject video = Add("Video", canvas);
-        video.AddComponent<RawImage>();
-        VideoPlayer player = video.AddComponent<VideoPlayer>();
+        VideoClip[] videos = { new VideoClip("Part2-1", 12700), new VideoClip("Part2-2", 29100), new VideoClip("Lesson3", 900), new VideoClip("Lesson4", 900) };
+        GameObject video = Screen("Video", canvas, videos[0]).gameObject;
         video.AddComponent<AudioSource>();
         GameObject manager = Add("VPmanager", canvas);
         Scene1ExploreVPmanager course = manager.AddComponent<Scene1ExploreVPmanager>();
         course.video = video;
-        course.Chapter1videos = new[] { new VideoClip("Part2-1", 12700), new VideoClip("Part2-2", 29100), new VideoClip("Lesson3", 900), new VideoClip("Lesson4", 900) };
-        player.clip = course.Chapter1videos[0];
+        course.Chapter1videos = videos;
         Wire<Button>(course, canvas, "Btn_Play", "Btn_Pause", "Btn_Gogogo", "Btn_BackBack");
         GameObject time = Add("Time", canvas);
         time.AddComponent<Text>();
@@ -211,16 +213,14 @@ public static class Scenes
     static void Part1Scene()
     {
         GameObject canvas = new GameObject("Canvas");
-        GameObject video = Add("Video", canvas);
-        video.AddComponent<RawImage>();
-        VideoPlayer player = video.AddComponent<VideoPlayer>();
+        VideoClip[] videos = Clips("Part1-", 2, 900);
+        GameObject video = Screen("Video", canvas, videos[0]).gameObject;
         video.AddComponent<AudioSource>();
         video.AddComponent<quickshoot>();
         GameObject manager = Add("VPmanager", canvas);
         Part1VideoManage part1 = manager.AddComponent<Part1VideoManage>();
         part1.video = video;
-        part1.Chapter1videos = Clips("Part1-", 2, 900);
-        player.clip = part1.Chapter1videos[0];
+        part1.Chapter1videos = videos;
         part1.QuestionMenu = Add("QuestionMenu", canvas, false);
         part1.NextMenu = Add("NextMenu", canvas, false);
         Wire<Button>(part1, canvas, "Btn_Play", "Btn_Pause", "Btn_Gogogo", "Btn_BackBack");
@@ -262,10 +262,7 @@ public static class Scenes
         clips.video4 = videos[3];
         clips.video5 = videos[4];
         Tagged("Watcher", canvas).AddComponent<Watcher>();
-        GameObject video = Add("Video", canvas);
-        video.AddComponent<RawImage>();
-        video.AddComponent<VideoPlayer>().clip = clips.video1;
-        video.AddComponent<Playercontrol>();
+        Screen("Video", canvas, clips.video1).gameObject.AddComponent<Playercontrol>();
         Control<Bplay>(canvas);
         Control<Bpause>(canvas);
         Control<Bforward>(canvas);
