@@ -4,7 +4,7 @@ using UnityEngine.Video;
 
 /// <summary>
 /// Plays the chapter's first clip on load and moves to the next unit clip when the current one
-/// nearly ends.
+/// nearly ends, up to the chapter's last clip.
 /// </summary>
 public class VPManger : MonoBehaviour
 {
@@ -86,17 +86,29 @@ public class VPManger : MonoBehaviour
         // The isPrepared check stops this from firing while a new clip loads and frame values are
         // not yet valid.
         if((long)vplayer.frameCount-vplayer.frame<=3&&vplayer.isPrepared)
-        {if(SystemManage.ChapterNumber==1)
+        {if(SystemManage.ChapterNumber==1&&VideoResourceManager.UnitNumber+1<GetComponent<VideoResourceManager>().Chapter1.Length)
             {VideoResourceManager.UnitNumber++;
                 vplayer.clip =GetComponent<VideoResourceManager>().Chapter1[VideoResourceManager.UnitNumber];
                 vplayer.Play();
-            }else if(SystemManage.ChapterNumber==2)
+            }else if(SystemManage.ChapterNumber==2&&VideoResourceManager.UnitNumber+1<GetComponent<VideoResourceManager>().Chapter2.Length)
             {   VideoResourceManager.UnitNumber++;
                 vplayer.clip =GetComponent<VideoResourceManager>().Chapter2[VideoResourceManager.UnitNumber];
                 vplayer.Play();
-            }else if(SystemManage.ChapterNumber==3)
+            }else if(SystemManage.ChapterNumber==3&&VideoResourceManager.UnitNumber+1<GetComponent<VideoResourceManager>().Chapter3.Length)
             {   VideoResourceManager.UnitNumber++;
                 vplayer.clip =GetComponent<VideoResourceManager>().Chapter3[VideoResourceManager.UnitNumber];
+                vplayer.Play();
+            }else if(SystemManage.ChapterNumber==4&&VideoResourceManager.UnitNumber+1<GetComponent<VideoResourceManager>().Chapter4.Length)
+            {   VideoResourceManager.UnitNumber++;
+                vplayer.clip =GetComponent<VideoResourceManager>().Chapter4[VideoResourceManager.UnitNumber];
+                vplayer.Play();
+            }else if(SystemManage.ChapterNumber==5&&VideoResourceManager.UnitNumber+1<GetComponent<VideoResourceManager>().Chapter5.Length)
+            {   VideoResourceManager.UnitNumber++;
+                vplayer.clip =GetComponent<VideoResourceManager>().Chapter5[VideoResourceManager.UnitNumber];
+                vplayer.Play();
+            }else if(SystemManage.ChapterNumber==6&&VideoResourceManager.UnitNumber+1<GetComponent<VideoResourceManager>().Chapter6.Length)
+            {   VideoResourceManager.UnitNumber++;
+                vplayer.clip =GetComponent<VideoResourceManager>().Chapter6[VideoResourceManager.UnitNumber];
                 vplayer.Play();
             }}
     }
