@@ -14,7 +14,7 @@ public class Explore03Video1 : MonoBehaviour
     private RawImage image;
     public RenderTexture ReTex;
     public Texture Tex;
-    GameObject chulaiba;
+    GameObject questionpanel;
     GameObject canvas;
     void Awake()
     {
@@ -24,7 +24,7 @@ public class Explore03Video1 : MonoBehaviour
         canvas = GameObject.Find("Canvas");
         // Finds the panel under the Canvas through the transform, which also finds inactive
         // children.
-        chulaiba = canvas.transform.Find("Tiwen").gameObject;
+        questionpanel = canvas.transform.Find("Tiwen").gameObject;
     }
     // Update is called once per frame
     void Update()
@@ -34,7 +34,7 @@ public class Explore03Video1 : MonoBehaviour
         if((long)vplayer.frameCount-vplayer.frame<=2&&vplayer.isPrepared)
         {vplayer.Stop();
         image.texture = Tex;
-        chulaiba.SetActive(true);
+        questionpanel.SetActive(true);
         }
     }
 

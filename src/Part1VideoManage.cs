@@ -56,7 +56,7 @@ public class Part1VideoManage : MonoBehaviour
                 vplayer.Pause();
                 // First clip ended: switch to clip index 1, which needs Chapter1videos to hold at
                 // least two clips.
-                zheteng(1);
+                moveon(1);
             }
             else if((long)vplayer.frameCount - vplayer.frame <= 3 & vplayer.isPrepared == true & vplayer.isPlaying == true & Part1videonum == 2)
             {
@@ -111,7 +111,7 @@ public class Part1VideoManage : MonoBehaviour
             vplayer.Play();
         }
     }
-    public void zheteng(int mod)
+    public void moveon(int mod)
     {
         if(mod == 1)
         {
@@ -119,7 +119,7 @@ public class Part1VideoManage : MonoBehaviour
             // branch that stops at the end of the second clip.
             Part1videonum = 2;
             vplayer.clip = Chapter1videos[1];
-            vplayer.Play(); ;
+            vplayer.Play();
         }
         else if(mod == 2)
         {

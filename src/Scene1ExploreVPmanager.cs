@@ -78,13 +78,13 @@ public class Scene1ExploreVPmanager : MonoBehaviour
         {vplayer.Pause();
        
 
-        zheteng(1);
+        moveon(1);
 
         }else if((long)vplayer.frameCount-vplayer.frame<=3&&vplayer.isPrepared&&vplayer.isPlaying&&Part2videonum==2)
         {vplayer.Pause();
 
 
-        zheteng(2);
+        moveon(2);
 
         }}
     }
@@ -134,7 +134,7 @@ public class Scene1ExploreVPmanager : MonoBehaviour
     /// <summary>
     /// Mode 1 moves on to part two, clip 1; mode 2 opens the questions. Other modes do nothing.
     /// </summary>
-    public void zheteng(int mod)
+    public void moveon(int mod)
     {
         if (mod == 1)
         {
