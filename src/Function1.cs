@@ -7,9 +7,9 @@ using UnityEngine.UI;
 /// </summary>
 public class Function1 : MonoBehaviour {
    // Use this for initialization
-	Image h;
+	Image buttonimage;
     void Start () {
-        h = GetComponent<Image>();
+        buttonimage = GetComponent<Image>();
         Button b = GetComponent<Button>();
         b.onClick.AddListener(() => { clickon(); });
     }
@@ -22,19 +22,19 @@ public class Function1 : MonoBehaviour {
     void clickon() {
         if (videomanage.function1==1) {
             videomanage.function1 = 0;
-            h.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F1no;
+            buttonimage.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F1no;
             // Find on the transform also locates an inactive child, which is what lets it be shown
             // again after being hidden.
-            GameObject a = GameObject.Find("Canvas");
-            GameObject pic1 = a.transform.Find("Function1pic").gameObject;
-            pic1.SetActive(false);
+            GameObject canvas = GameObject.Find("Canvas");
+            GameObject pic = canvas.transform.Find("Function1pic").gameObject;
+            pic.SetActive(false);
         }
         else if (videomanage.function1==0) {
             videomanage.function1 = 1;
-            h.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F1yes;
-            GameObject a = GameObject.Find("Canvas");
-            GameObject pic1 = a.transform.Find("Function1pic").gameObject;
-            pic1.SetActive(true);
+            buttonimage.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F1yes;
+            GameObject canvas = GameObject.Find("Canvas");
+            GameObject pic = canvas.transform.Find("Function1pic").gameObject;
+            pic.SetActive(true);
         }
     }
 }

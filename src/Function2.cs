@@ -6,36 +6,36 @@ using UnityEngine.UI;
 /// rewinds, at most once per second. Low attention below 20 pauses and attention above 50 resumes.
 /// </summary>
 public class Function2 : MonoBehaviour {
-	Image h;
+	Image buttonimage;
 	// Use this for initialization
 	void Start () {
-		h = GetComponent<Image>();
+		buttonimage = GetComponent<Image>();
 		Button b = GetComponent<Button> ();
 		b.onClick.AddListener (() => {
 			clickon ();
 		});
 	}
-	float kk;
+	float lastseek;
 	// Update is called once per frame
 	void Update () {
         if (videomanage.function2 == 1) {
             float EXattention = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXattention;
-            float ex1 = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXbrowraise;
-            float ex2 = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXbrawfurr;
+            float browraise = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXbrowraise;
+            float browfurr = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXbrawfurr;
             // Without this cooldown a held expression would set the flag every frame and seek 20
             // seconds per frame. If both brow scores pass their thresholds in the same frame, both
             // flags are set.
-            if (Time.time > (kk + 1f))
+            if (Time.time > (lastseek + 1f))
             {
-                if (ex1 > 70)
+                if (browraise > 70)
                 {
                     videomanage.skip = 1;
-                    kk = Time.time;
+                    lastseek = Time.time;
                 }
-                if (ex2 > 50)
+                if (browfurr > 50)
                 {
                     videomanage.back = 1;
-                    kk = Time.time;
+                    lastseek = Time.time;
                 }
             }
             // Between 20 and 50 attention nothing changes, so playback does not flicker around a
@@ -54,11 +54,11 @@ public class Function2 : MonoBehaviour {
 	void clickon() {
 		if (videomanage.function2==1) {
 			videomanage.function2 = 0;
-			h.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F2no;
+			buttonimage.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F2no;
 		}
 		else if (videomanage.function2==0) {
 			videomanage.function2 = 1;
-			h.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F2yes;
+			buttonimage.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F2yes;
 		}
 	}
 }

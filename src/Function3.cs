@@ -7,9 +7,9 @@ using UnityEngine.UI;
 /// </summary>
 public class Function3 : MonoBehaviour {
 	// Use this for initialization
-	Image h;
+	Image buttonimage;
 	void Start () {
-		h = GetComponent<Image>();
+		buttonimage = GetComponent<Image>();
 		Button b = GetComponent<Button> ();
 		b.onClick.AddListener (() => {
 			clickon ();
@@ -22,23 +22,23 @@ public class Function3 : MonoBehaviour {
         {
             float joy = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EMjoy;
             float anger = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EManger;
-            float att = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXattention;
-            GameObject a = GameObject.Find("Canvas");
-            GameObject pic1 = a.transform.Find("Function3clip").gameObject;
-            GameObject pic2 = a.transform.Find("Function3ha").gameObject;
-            GameObject pic3 = a.transform.Find("Function3clia").gameObject;
+            float attention = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXattention;
+            GameObject canvas = GameObject.Find("Canvas");
+            GameObject angermarker = canvas.transform.Find("Function3clip").gameObject;
+            GameObject joymarker = canvas.transform.Find("Function3ha").gameObject;
+            GameObject attentionmarker = canvas.transform.Find("Function3clia").gameObject;
             if (joy > 80)
             {
                 
-                pic2.SetActive(true);
+                joymarker.SetActive(true);
             }
             if (anger > 30)
             {
-                pic1.SetActive(true);
+                angermarker.SetActive(true);
             }
-            if (att < 20)
+            if (attention < 20)
             {
-                pic3.SetActive(true);
+                attentionmarker.SetActive(true);
             }
         }
 
@@ -49,12 +49,12 @@ public class Function3 : MonoBehaviour {
 	void clickon() {
 		if (videomanage.function3==1) {
 			videomanage.function3 = 0;
-			h.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F3no;
+			buttonimage.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F3no;
 		}
 		else if (videomanage.function3==0) {
 			
 			videomanage.function3 = 1;
-			h.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F3yes;
+			buttonimage.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F3yes;
 		}
 	}
 }

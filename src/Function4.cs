@@ -6,10 +6,10 @@ using UnityEngine.UI;
 public class Function4 : MonoBehaviour
 {
 	// Use this for initialization
-	Image h;
+	Image buttonimage;
 	void Start()
 	{
-		h = GetComponent<Image>();
+		buttonimage = GetComponent<Image>();
 		Button b = GetComponent<Button>();
 		b.onClick.AddListener(() =>  {
 			clickon();
@@ -23,17 +23,17 @@ public class Function4 : MonoBehaviour
 	void clickon() {
 		if (videomanage.function4==1) {
 			videomanage.function4 = 0;
-			h.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F4no;
-            GameObject a = GameObject.Find("Canvas");
-            GameObject pic1 = a.transform.Find("NFunction4").gameObject;
-            pic1.SetActive(false);
+			buttonimage.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F4no;
+            GameObject canvas = GameObject.Find("Canvas");
+            GameObject panel = canvas.transform.Find("NFunction4").gameObject;
+            panel.SetActive(false);
         }
 		else if (videomanage.function4==0) {
 			videomanage.function4 = 1;
-			h.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F4yes;
-            GameObject a = GameObject.Find("Canvas");
-            GameObject pic1 = a.transform.Find("NFunction4").gameObject;
-            pic1.SetActive(true);
+			buttonimage.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().F4yes;
+            GameObject canvas = GameObject.Find("Canvas");
+            GameObject panel = canvas.transform.Find("NFunction4").gameObject;
+            panel.SetActive(true);
         }
 	}
 }
