@@ -19,12 +19,12 @@ public class Mouthmanage : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float ss = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXsmirk;
+        float smirk = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXsmirk;
         float open = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXmouthopen;
         float smile = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXsmile;
-        float pu = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXlippucher;
-        float pre = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXlippress;
-        if (ss > 90&&pre<80)
+        float pucker = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXlippucher;
+        float press = GameObject.FindGameObjectWithTag("Watcher").GetComponent<Watcher>().EXlippress;
+        if (smirk > 90&&press<80)
         {
             mouthimage.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().mouthsmirk;
         }
@@ -36,11 +36,11 @@ public class Mouthmanage : MonoBehaviour
         {
             mouthimage.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().mouthopen;
         }
-        else if (pu > 90)
+        else if (pucker > 90)
         {
             mouthimage.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().mouthpucher;
         }
-        else if (pre > 50)
+        else if (press > 50)
         {
             mouthimage.sprite = GameObject.FindGameObjectWithTag("Datamanage").GetComponent<hehe>().mouthpress;
         }
