@@ -8,8 +8,6 @@ public class Part1TimeText : MonoBehaviour
 {
     private Text thistime;
     public GameObject thevideo;
-    private ulong countfram;
-    private long countframl;
     private long framenow;
     // Start is called before the first frame update
     void Start()
@@ -20,11 +18,7 @@ public class Part1TimeText : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-       // frameCount is a ulong and frame is a long, so the count is cast to long so both are shown
-       // the same way.
-       countfram = thevideo.GetComponent<Part1VideoManage>().vplayer.frameCount;
-       countframl = (long)countfram;
        framenow = thevideo.GetComponent<Part1VideoManage>().vplayer.frame;
-        thistime.text = framenow + "/" + countframl;
+        thistime.text = framenow + "/" + thevideo.GetComponent<Part1VideoManage>().vplayer.frameCount;
     }
 }

@@ -12,8 +12,6 @@ public class Timetext : MonoBehaviour
     Text thistime;
     public GameObject thevideo;
 
-    ulong countfram;
-    long countframl;
     long framenow;
     // Start is called before the first frame update
     void Start()
@@ -24,10 +22,7 @@ public class Timetext : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        countfram=thevideo.GetComponent<Scene1ExploreVPmanager>().vplayer.frameCount;
-        // frameCount is unsigned; the cast makes the text read as a plain signed number.
-        countframl=(long)countfram;
         framenow=thevideo.GetComponent<Scene1ExploreVPmanager>().vplayer.frame;
-        thistime.text=framenow+"/"+countframl;
+        thistime.text=framenow+"/"+thevideo.GetComponent<Scene1ExploreVPmanager>().vplayer.frameCount;
     }
 }
