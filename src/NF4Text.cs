@@ -7,10 +7,6 @@ using UnityEngine.UI;
 public class NF4Text : MonoBehaviour
 {
     private Text text;
-    /// <summary>
-    /// Only the EX fields are filled in; the EM fields here are never read, because NF4Text2 and
-    /// NF4Text3 show the emotion scores.
-    /// </summary>
     private float EXsmirk = 0;
     private float EXmouthopen = 0;
     private float EXsmile = 0;
@@ -26,14 +22,6 @@ public class NF4Text : MonoBehaviour
     private float EXlipcornerdepressor = 0;
     private float EXlipsuck = 0;
     private float EXupperlipraise = 0;
-    private float EMengage = 0;
-    private float EMjoy = 0;
-    private float EMsurprise = 0;
-    private float EManger = 0;
-    private float EMsadness = 0;
-    private float EMcontempt = 0;
-    private float EMdisgust = 0;
-    private float EMfear = 0;
 
     void Awake()
     {

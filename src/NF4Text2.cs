@@ -11,10 +11,6 @@ public class NF4Text2 : MonoBehaviour
     private float EMjoy = 0;
     private float EMsurprise = 0;
     private float EManger = 0;
-    private float EMsadness = 0;
-    private float EMcontempt = 0;
-    private float EMdisgust = 0;
-    private float EMfear = 0;
 
 
 

@@ -10,7 +10,6 @@ public class Part2Changewords : MonoBehaviour
     private Text assist;
     public GameObject thevideo;
     long framenow;
-    float frameaa;
 
     // Start is called before the first frame update
     void Start()
